@@ -809,11 +809,9 @@ namespace PCV
                 doc.Close();
                 return;
             }
-            // The Fonts folder is taken as the parent of the System folder, so C:\Windows\System32
-            // gives C:\Windows. SimHei and the first face (",0") of the SimSun collection are
+            // The Fonts folder is under the Windows folder that windir names. SimHei and the first face (",0") of the SimSun collection are
             // loaded with Identity-H for Chinese text and are not embedded.
-            string sysName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System);
-            sysName = System.IO.Directory.GetParent(sysName).ToString();
+            string sysName = System.Environment.GetEnvironmentVariable("windir");
             BaseFont bfChina = BaseFont.CreateFont(sysName + "\\Fonts\\SimHei.TTF", "Identity-H", false);
             iTextSharp.text.Font fontChinaT = new iTextSharp.text.Font(bfChina, 16);
             BaseFont bfSun = BaseFont.CreateFont(sysName + "\\fonts\\SIMSUN.TTC,0", "Identity-H", false);
@@ -869,8 +867,7 @@ namespace PCV
         private void WriteFirst(iTextSharp.text.Document doc, iTextSharp.text.pdf.PdfWriter writer,
             iTextSharp.text.Font subFont,iTextSharp.text.Font fontCell)
         {            
-            string sysName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System);
-            sysName = System.IO.Directory.GetParent(sysName).ToString();
+            string sysName = System.Environment.GetEnvironmentVariable("windir");
             BaseFont bfSunSmall = BaseFont.CreateFont(sysName + "\\fonts\\SIMSUN.TTC,0", "Identity-H", false);
             iTextSharp.text.Font smallSubFont = new iTextSharp.text.Font(bfSunSmall, 10);
             int iColNo = 0;//列数
@@ -891,7 +888,7 @@ namespace PCV
             //开始写入表格内容
             iTextSharp.text.Table dataTab = new iTextSharp.text.Table(iColWidthFi.GetLength(0));
             dataTab.SetWidths(iColWidthFi);
-            dataTab.WidthPercentage = 100;
+            dataTab.Width = 100;
             dataTab.BorderWidth = 0.5F;
             dataTab.Cellspacing = 2;
             dataTab.Cellpadding = 2;           
@@ -1173,8 +1170,7 @@ namespace PCV
                 doc.Close();
                 return;
             }
-            string sysName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System);
-            sysName = System.IO.Directory.GetParent(sysName).ToString();
+            string sysName = System.Environment.GetEnvironmentVariable("windir");
             BaseFont bfChina = BaseFont.CreateFont(sysName + "\\Fonts\\SimHei.TTF", "Identity-H", false);
             iTextSharp.text.Font fontChinaT = new iTextSharp.text.Font(bfChina, 16);
             BaseFont bfSun = BaseFont.CreateFont(sysName + "\\fonts\\SIMSUN.TTC,0", "Identity-H", false);
@@ -1202,8 +1198,7 @@ namespace PCV
         private void WriteSecond(iTextSharp.text.Document doc, iTextSharp.text.pdf.PdfWriter writer,
             iTextSharp.text.Font fontCell, iTextSharp.text.Font subFont, BaseFont bfSun, PdfOutline po)
         {
-            string sysName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System);
-            sysName = System.IO.Directory.GetParent(sysName).ToString();
+            string sysName = System.Environment.GetEnvironmentVariable("windir");
             BaseFont bfSunSmall = BaseFont.CreateFont(sysName + "\\fonts\\SIMSUN.TTC,0", "Identity-H", false);
             iTextSharp.text.Font smallSubFont = new iTextSharp.text.Font(bfSunSmall, 10);
             int iSheetNo = axCell1.GetTotalSheets();
@@ -1219,7 +1214,7 @@ namespace PCV
                 dataTab = new iTextSharp.text.Table(iColWidthSe.GetLength(0));
                 dataTab.SetWidths(iColWidthSe);
                 dataTab.BorderWidth = 0.5F;
-                dataTab.WidthPercentage = 100;
+                dataTab.Width = 100;
                 dataTab.Cellpadding = 2;
                 dataTab.Cellspacing = 2;                                
                 // The résumé sheet is found by its label, which must equal the manager name in row
@@ -1261,11 +1256,10 @@ namespace PCV
                                 cell = new iTextSharp.text.Cell(strText);
                                 if (!bxmjl)
                                 {
-                                    strCellName = axCell1.GetCellTip(2, 3, axCell1.GetSheetIndex(strShName));
-                                    if (strCellName.IndexOf('>') > 0)
+                                    if (strCol.IndexOf('>') > 0)
                                     {
-                                        xmltw.WriteAttributeString("HTTP", strCellName.Substring(0, strCellName.IndexOf('>')));
-                                        xmltw.WriteAttributeString("PMGuid", strCellName.Substring(strCellName.IndexOf('>') + 1));
+                                        xmltw.WriteAttributeString("HTTP", strCol.Substring(0, strCol.IndexOf('>')));
+                                        xmltw.WriteAttributeString("PMGuid", strCol.Substring(strCol.IndexOf('>') + 1));
                                     }
                                     else
                                     {

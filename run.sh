@@ -1,0 +1,7 @@
+#!/bin/bash
+# Starts PCV (项目管理机构资格审查) under Mono on the workspace folder given as the first argument.
+# The build's messages go to standard error: standard output carries only the PDF path that PCV
+# prints when its window is closed.
+DIR="$(cd "$(dirname "$0")" && pwd)"
+dotnet build "$DIR/002_PCV/PCV.csproj" -nologo -v q >&2 || exit 1
+MONO_IOMAP=all windir="$DIR/stubs/windir" exec mono "$DIR/002_PCV/bin/Debug/net48/PCV.exe" "$@"
