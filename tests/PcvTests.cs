@@ -54,6 +54,12 @@ namespace Tests
                 Assert.Equal("李四", s.Text(2, 4, s.TeamIndex));
                 Assert.Equal("张三", s.Text(2, 1, s.Cell.GetSheetIndex("张三")));
             }
+            File.WriteAllText(Path.Combine(strWorkspace, "项目管理机构.cll"), "not a table");
+            using (PcvSession s = new PcvSession(strWorkspace))
+            {
+                Assert.Equal(1, s.Cell.GetTotalSheets());
+                Assert.Equal("项目经理", s.Text(1, 3, s.TeamIndex));
+            }
         }
 
         [Fact]
@@ -116,6 +122,10 @@ namespace Tests
                 AddMember(s, "李四");
                 AddMember(s, "赵六");
                 s.Select(2, 4);
+                s.Answer = DialogResult.No;
+                s.Click("删除当前行");
+                Assert.Equal(6, s.Cell.GetRows(0));
+                s.Answer = DialogResult.Yes;
                 s.Click("删除当前行");
                 Assert.Equal(5, s.Cell.GetRows(0));
                 Assert.Equal("赵六", s.Text(2, 4));
