@@ -14,9 +14,13 @@ namespace Tests
             + "<RyList PeopleGuid=\"ry-1\" PeopleName=\"李四\" PictureUrl=\"http://ry/1.jpg\"/>"
             + "<RyList PeopleGuid=\"ry-2&gt;b\" PeopleName=\"赵六\" PictureUrl=\"http://ry/2.jpg\"/></XXK>";
 
+        /// <summary>
+        /// The nine fields of 增加记录 in sheet order.
+        /// </summary>
+        private static readonly string[] strBoxes = { "txtPstn", "txtName", "txtTitle", "txtCerName", "txtLevel", "txtCerNum", "txtMj", "txtIns", "txtCmt" };
+
         private static void AddMember(PcvSession s, string strName)
         {
-            string[] strBoxes = { "txtPstn", "txtName", "txtTitle", "txtCerName", "txtLevel", "txtCerNum", "txtMj", "txtIns", "txtCmt" };
             for (int i = 0; i < strBoxes.Length; i++)
             {
                 s.Type(strBoxes[i], i == 1 ? strName : strBoxes[i].Substring(3) + "-" + strName);
@@ -88,7 +92,6 @@ namespace Tests
         {
             using (PcvSession s = new PcvSession())
             {
-                string[] strBoxes = { "txtPstn", "txtName", "txtTitle", "txtCerName", "txtLevel", "txtCerNum", "txtMj", "txtIns", "txtCmt" };
                 foreach (string strBox in strBoxes)
                 {
                     s.Type(strBox, "x");

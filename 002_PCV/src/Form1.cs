@@ -809,8 +809,9 @@ namespace PCV
                 doc.Close();
                 return;
             }
-            // The Fonts folder is under the Windows folder that windir names. SimHei and the first face (",0") of the SimSun collection are
-            // loaded with Identity-H for Chinese text and are not embedded.
+            // The Fonts folder is under the Windows folder that windir names. SimHei and the first
+            // face (",0") of the SimSun collection are loaded with Identity-H for Chinese text and
+            // are not embedded.
             string sysName = System.Environment.GetEnvironmentVariable("windir");
             BaseFont bfChina = BaseFont.CreateFont(sysName + "\\Fonts\\SimHei.TTF", "Identity-H", false);
             iTextSharp.text.Font fontChinaT = new iTextSharp.text.Font(bfChina, 16);
