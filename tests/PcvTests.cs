@@ -227,6 +227,26 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveOfATableOverAPageWritesEachMemberAndEachLinkOnce()
+        {
+            using (PcvSession s = new PcvSession())
+            {
+                File.WriteAllText(s.File("信息库.xml"), XinXiKu);
+                for (int i = 1; i <= 40; i++)
+                {
+                    AddMember(s, "成员" + i);
+                }
+                s.Link(3, 0, "王五");
+                s.Link(43, 1, "李四");
+                s.Click("保  存");
+                XmlDocument xml = new XmlDocument();
+                xml.Load(s.File("项目管理机构.xml"));
+                Assert.Equal(40, xml.SelectNodes("/XMGLJG/ZCCY").Count);
+                Assert.Equal(new[] { "http://pm/1.jpg", "http://ry/1.jpg" }, File.ReadAllLines(s.File("项目管理.txt")));
+            }
+        }
+
+        [Fact]
         public void SaveWithoutAResumeWritesTheTeamPdfAlone()
         {
             using (PcvSession s = new PcvSession())

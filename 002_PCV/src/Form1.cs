@@ -874,6 +874,7 @@ namespace PCV
             int iColNo = 0;//列数
             int iRowNo = 0;//行数
             bool bFirstNotAdd = true;
+            bool bRedoRow = false;//换页后重做的行，已写入xml和txt
             int iPageNo = 1;            
             //判断是否为空
             iRowNo = axCell1.GetRows(axCell1.GetSheetIndex(strShName));
@@ -964,11 +965,12 @@ namespace PCV
                         if (axCell1.GetCellTip(2, 3, axCell1.GetSheetIndex(strShName)) != "")
                         {
                             strHref = axCell1.GetCellTip(2, 3, axCell1.GetSheetIndex(strShName));
-                            if (strHref.IndexOf('>') > 0)
+                            // The manager's line is written once, on the first page.
+                            if (1 == iPageNo && strHref.IndexOf('>') > 0)
                             {
                                 sw.WriteLine(strHref.Substring(0, strHref.IndexOf('>')));
                             }
-                            else
+                            else if (1 == iPageNo)
                             {
                                 sw.WriteLine("");
                             }
@@ -1029,13 +1031,16 @@ namespace PCV
                             return;
                         }
                     }//写入xml文件
-                    xmltw.WriteStartElement("ZCCY");
+                    if (!bRedoRow)
+                    {
+                        xmltw.WriteStartElement("ZCCY");
+                    }
                     // A name linked to the staff database carries a cell tip of the form
                     // "url>guid", built in OnCellMenuComm. The part before the first '>' becomes
                     // HTTP and the anchor target, and the part after it becomes PeopleGuid. A tip
                     // "a>b" gives HTTP "a" and PeopleGuid "b". A tip with no '>', or one that
                     // starts with it, writes both as empty.
-                    if (axCell1.GetCellTip(2, i, axCell1.GetSheetIndex(strShName)) != "")
+                    if (!bRedoRow && axCell1.GetCellTip(2, i, axCell1.GetSheetIndex(strShName)) != "")
                     {
                         strHref = axCell1.GetCellTip(2, i, axCell1.GetSheetIndex(strShName));
                         if (strHref.IndexOf('>') > 0)
@@ -1057,7 +1062,7 @@ namespace PCV
                             xmltw.WriteAttributeString("HTTP", "");
                         }
                     }
-                    else
+                    else if (!bRedoRow)
                     {
                         xmltw.WriteAttributeString("HTTP", "");
                         xmltw.WriteAttributeString("PeopleGuid", "");
@@ -1091,7 +1096,7 @@ namespace PCV
                         }
                         // strxmlcolen names columns 1 to 9, and the guard keeps any further column
                         // out of the XML.
-                        if (j - 1 < strxmlcolen.GetLength(0))
+                        if (!bRedoRow && j - 1 < strxmlcolen.GetLength(0))
                         {
                             xmltw.WriteAttributeString(strxmlcolen[j - 1], strCellName);
                         }
@@ -1101,11 +1106,16 @@ namespace PCV
                         cell.BorderWidth = 0.5F;
                         dataTab.AddCell(cell);
                     }
-                    xmltw.WriteEndElement();                    
+                    if (!bRedoRow)
+                    {
+                        xmltw.WriteEndElement();
+                    }
+                    bRedoRow = false;
                     // FitsPage with a 45-point margin decides page breaks. The overflowing row is
                     // removed, the rows so far are emitted, and the table is cleared. i-- makes
                     // the next pass redo the same row on the new page, where bFirstNotAdd repeats
-                    // the heading, the column headers and the manager row.
+                    // the heading, the column headers and the manager row, and bRedoRow keeps the
+                    // row from being written to the XML and 项目管理.txt again.
                     if (!writer.FitsPage(dataTab, 45))
                     {
                         dataTab.DeleteLastRow();
@@ -1115,6 +1125,7 @@ namespace PCV
                         iPageNo++;
                         i--;
                         bFirstNotAdd = true;
+                        bRedoRow = true;
                     }
                     // The table reaches the document only here, at the last row, or at a page
                     // break above.
