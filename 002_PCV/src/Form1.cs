@@ -874,7 +874,6 @@ namespace PCV
             int iColNo = 0;//列数
             int iRowNo = 0;//行数
             bool bFirstNotAdd = true;
-            bool bRedoRow = false;//换页后重做的行，已写入xml和txt
             int iPageNo = 1;            
             //判断是否为空
             iRowNo = axCell1.GetRows(axCell1.GetSheetIndex(strShName));
@@ -914,6 +913,7 @@ namespace PCV
                 // row is never written to XML as a ZCCY element.
                 for (int i = 0; i < iRowNo; i++)
                 {                    
+                    bool bRedoRow = bFirstNotAdd && 1 < iPageNo;//换页后重做的行，已写入xml和txt
                     if (bFirstNotAdd)//第一次增加表格
                     {
                         doc.Add(ptheader0);
@@ -1110,7 +1110,6 @@ namespace PCV
                     {
                         xmltw.WriteEndElement();
                     }
-                    bRedoRow = false;
                     // FitsPage with a 45-point margin decides page breaks. The overflowing row is
                     // removed, the rows so far are emitted, and the table is cleared. i-- makes
                     // the next pass redo the same row on the new page, where bFirstNotAdd repeats
@@ -1125,7 +1124,6 @@ namespace PCV
                         iPageNo++;
                         i--;
                         bFirstNotAdd = true;
-                        bRedoRow = true;
                     }
                     // The table reaches the document only here, at the last row, or at a page
                     // break above.
