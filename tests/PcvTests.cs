@@ -1,7 +1,9 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using PCV;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -223,6 +225,14 @@ namespace Tests
                 Assert.Equal("王五", manager.GetAttribute("XM"));
                 Assert.Equal("pm-1", manager.GetAttribute("PMGuid"));
                 Assert.Equal("http://pm/1.jpg", manager.GetAttribute("HTTP"));
+                // A table that can't be written stops either save, with the XML closed.
+                File.Delete(s.File("项目管理机构.cll"));
+                Directory.CreateDirectory(s.File("项目管理机构.cll"));
+                FieldInfo xmltw = typeof(Form1).GetField("xmltw", BindingFlags.NonPublic | BindingFlags.Instance);
+                s.Press("WriteToPDF");
+                Assert.Equal(WriteState.Closed, ((XmlWriter)xmltw.GetValue(s.Form)).WriteState);
+                s.Click("保  存");
+                Assert.Equal(WriteState.Closed, ((XmlWriter)xmltw.GetValue(s.Form)).WriteState);
             }
         }
 

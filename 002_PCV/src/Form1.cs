@@ -676,6 +676,7 @@ namespace PCV
             }
             catch (Exception ee)
             {
+                xmltw.Close();
                 MessageBox.Show(ee.Message);
                 return;
             }
@@ -736,6 +737,7 @@ namespace PCV
             }
             catch (Exception ee)
             {
+                xmltw.Close();
                 MessageBox.Show(ee.Message);
                 return;
             }
@@ -755,6 +757,7 @@ namespace PCV
                 this.xmltw.WriteEndDocument();
                 this.xmltw.Close();               
                 this.bxmjl = true;
+                MessageBox.Show("生成 项目管理机构.pdf 成功,保存在 " + strPath +" 目录下。");
             }
             catch (Exception ee)
             {
@@ -762,7 +765,6 @@ namespace PCV
                 this.bxmjl = true;
                 MessageBox.Show(ee.Message);
             }
-            MessageBox.Show("生成 项目管理机构.pdf 成功,保存在 " + strPath +" 目录下。");
             pBar.Visible = false;
             pBar.Value = 0;
             pBar.Update();
