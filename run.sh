@@ -3,5 +3,5 @@
 # The build's messages go to standard error: standard output carries only the PDF path that PCV
 # prints when its window is closed.
 DIR="$(cd "$(dirname "$0")" && pwd)"
-dotnet build "$DIR/002_PCV/PCV.csproj" -nologo -v q >&2 || exit 1
-MONO_IOMAP=all windir="$DIR/stubs/windir" exec mono "$DIR/002_PCV/bin/Debug/net48/PCV.exe" "$@"
+dotnet build "$DIR/PCV/PCV.csproj" -nologo -v q >&2 || exit 1
+MONO_IOMAP=all windir="$DIR/stubs/windir" exec mono "$DIR/PCV/bin/Debug/net48/PCV.exe" "$@"
