@@ -2,12 +2,12 @@ namespace MxDrawXLib
 {
 
     /// <summary>
-    /// COM dispatch-only event interface (InterfaceType 2 = InterfaceIsIDispatch), so the control
-    /// raises each event by DispId and these numbers must not be renumbered or reused.
+    /// COM dispatch-only event interface, so the control raises each event by DispId and these
+    /// numbers must not be renumbered or reused.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(4096)))]
-    [System.Runtime.InteropServices.InterfaceType(((System.Int16)(2)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.Guid("637CFBD4-D442-4F1D-8857-BBC4EFCA1589")]
     public interface _DMxDrawXEvents
     {
