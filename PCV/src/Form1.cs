@@ -60,7 +60,6 @@ namespace PCV
         /// True once the XMJL element has been written for the current export.
         /// </summary>
         private bool bxmjl;
-        private ToolStripItemClickedEventArgs alle;
         /// <summary>
         /// 构造函数
         /// </summary>
@@ -284,7 +283,6 @@ namespace PCV
             }
             //判断表格是否相同
             int iRowNo = axCell1.GetRows(axCell1.GetSheetIndex(strShName));
-            int iColNo = axCell1.GetCols(axCell1.GetSheetIndex(strShName));
             string strName = txtName.Text;
             string strCellValue = "";
             int j = 0;
@@ -380,7 +378,6 @@ namespace PCV
         /// </summary>
         private void DelRcd(AxCell axcell,string shName)
         {
-            string strname = axcell.GetCellString(2, axcell.GetCurrentRow(), axcell.GetCurSheet());
             try
             {
                 // Header rows 1 and 2, the manager row 3, and any row on a résumé sheet cannot be
@@ -520,7 +517,6 @@ namespace PCV
         /// </summary>
         private void ImageFile(AxCell axcell, int icol, int irowno)
         {
-            string strname = axcell.GetCellString(2, irowno, axcell.GetSheetIndex(strShName));            
             OpenFileDialog dlg = new OpenFileDialog();
             try
             {
@@ -853,7 +849,6 @@ namespace PCV
             t = cb1.CreateTemplate(50, 50);
             cb1.AddTemplate(t, 300, 800);
             cb1.SetFontAndSize(bfSun, 10);
-            PdfOutline root1 = cb1.RootOutline;
             PdfOutline chapters21outline = new PdfOutline(chapter1, jump1, strTitle[1]);
             WriteSecond(doc, writer, fontCell, subFont, bfSun, chapters21outline);
             doc.Close();             
@@ -1213,9 +1208,6 @@ namespace PCV
             string sysName = System.Environment.GetEnvironmentVariable("windir");
             BaseFont bfSunSmall = BaseFont.CreateFont(sysName + "\\fonts\\SIMSUN.TTC,0", "Identity-H", false);
             iTextSharp.text.Font smallSubFont = new iTextSharp.text.Font(bfSunSmall, 10);
-            int iSheetNo = axCell1.GetTotalSheets();
-            int iRowNoNum = axCell1.GetRows(axCell1.GetSheetIndex(strShName));
-            int iRowNo = axCell1.GetCols(axCell1.GetSheetIndex(strShName));
             iTextSharp.text.Paragraph ptheader;
             iTextSharp.text.Table dataTab;
             string strSheetName = "";
@@ -1236,8 +1228,6 @@ namespace PCV
                 ptheader = new iTextSharp.text.Paragraph(strTitle[1], subFont);
                 ptheader.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
                 doc.Add(ptheader);
-                int iRowNoNumHead = axCell1.GetRows(axCell1.GetSheetIndex(strSheetName));
-                int iColNoNumHead = axCell1.GetCols(axCell1.GetSheetIndex(strSheetName));
                 iTextSharp.text.Cell cell;
                 int iNoStr = 0;
                 // XMJL is written only while bxmjl is false. WriteToPDFFile clears the flag just
@@ -1444,7 +1434,6 @@ namespace PCV
             PdfTemplate t = cb.CreateTemplate(50, 50);
             cb.AddTemplate(t, 300, 800);
             cb.SetFontAndSize(bfSun, 10);
-            PdfOutline root = cb.RootOutline;
             iTextSharp.text.pdf.PdfOutline chaptersOutline = new iTextSharp.text.pdf.PdfOutline(po, dest, strImgCn[iNO]);
             try
             {
@@ -1510,7 +1499,6 @@ namespace PCV
         /// <param name="e"></param>
         private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            alle = e;
             // This local is the current sheet's label and shadows the field; this.strShName below
             // is the team sheet.
             string strShName = axCell1.GetSheetLabel(axCell1.GetCurSheet());
@@ -1590,7 +1578,6 @@ namespace PCV
         /// <param name="order"></param>
         private void CompleteCV(int lnNum, int order)
         {
-            string strShName = axCell1.GetSheetLabel(axCell1.GetCurSheet());            
             // order is the strMenu index. 2 creates the résumé; 3 to 8 pick an image for hidden
             // columns 10 to 15. lnNum is the team-table row, always 3 from the toolbar.
             switch (order)
