@@ -4,4 +4,9 @@
 # prints when its window is closed.
 DIR="$(cd "$(dirname "$0")" && pwd)"
 dotnet build "$DIR/PCV/PCV.csproj" -nologo -v q >&2 || exit 1
+# PCV gets the folder's absolute path: under MONO_IOMAP=all, Mono maps the backslashes of Form1's
+# file names in every call only when the folder before them is absolute.
+if [ -n "${1:-}" ]; then
+    set -- "$(realpath -ms -- "$1")" "${@:2}"
+fi
 MONO_IOMAP=all windir="$DIR/stubs/windir" exec mono "$DIR/PCV/bin/Debug/net48/PCV.exe" "$@"
